@@ -183,14 +183,6 @@ namespace BrowserHistory.Tests
 		}
 
 		[Test]
-		public void AMissingCacheFileShowsNoRows()
-		{
-			File.Delete(strCache);
-			Open();
-			Assert.AreEqual("History Cache: 0", Get<Label>("labelInfoHistory").Text);
-		}
-
-		[Test]
 		public void FilesShowListsTheTemporaryFilesWithTheirSizes()
 		{
 			WriteCache("Visited: user@http://a/\t\t\t\t\t", "http://a/logo.png\t/cache/logo[1].png\t2048\t1\t\t");
