@@ -197,6 +197,7 @@ namespace BrowserHistory
 			proc.StartInfo.FileName = "Explorer.exe";
 			proc.StartInfo.Arguments = IEHistoryContainer.CacheDir;
 			proc.Start();
+			proc.Dispose();
 		}
 
 		private void buttonExploreHistoryHistory_Click(object sender, System.EventArgs e)
@@ -205,6 +206,7 @@ namespace BrowserHistory
 			proc.StartInfo.FileName = "Explorer.exe";
 			proc.StartInfo.Arguments = IEHistoryContainer.HistDir;
 			proc.Start();
+			proc.Dispose();
 		}
 
 		private void buttonExploreCookieFiles_Click(object sender, System.EventArgs e)
@@ -213,6 +215,7 @@ namespace BrowserHistory
 			proc.StartInfo.FileName = "Explorer.exe";
 			proc.StartInfo.Arguments = IEHistoryContainer.CookiesDir;
 			proc.Start();
+			proc.Dispose();
 		}
 
         private void label1_Click(object sender, EventArgs e)
