@@ -453,19 +453,14 @@ namespace BrowserHistory
 		{
 			ToggleAllChecks(ref listIndex);
 		}
-        /// <summary>
-        /// The button and method names are swapped relative to their group boxes.
-        /// buttonDisplayHistory sits in the "Files" group and calls this method;
-        /// buttonDisplayHistoryFiles sits in "History" and calls DoHistory.
-        /// </summary>
         private void buttonDisplayHistoryFiles_Click(object sender, EventArgs e)
         {
             DoHistoryFiles();
         }
 
         /// <summary>
-        /// The highlight marks the Show button that was just used. Here that is
-        /// buttonDisplayHistory, the one in the Files group.
+        /// Shows the temporary files in listIndex and marks buttonDisplayHistoryFiles (the Files
+        /// group's Show button) as the active view.
         /// </summary>
         private void DoHistoryFiles()
         {
@@ -476,8 +471,8 @@ namespace BrowserHistory
             Cursor = Cursors.Default;
 
             //set button color indicators
-            buttonDisplayHistory.BackColor = selCol;
-            buttonDisplayHistoryFiles.BackColor = Color.Transparent;
+            buttonDisplayHistoryFiles.BackColor = selCol;
+            buttonDisplayHistory.BackColor = Color.Transparent;
             // Export and "Sites Only" apply only to the history view, so they are hidden while
             // temporary files are listed.
             buttonToggleAllHistory.Hide();
@@ -490,7 +485,7 @@ namespace BrowserHistory
         }
 
         /// <summary>
-        /// Shows the history in listIndex and marks buttonDisplayHistoryFiles (the History group's
+        /// Shows the history in listIndex and marks buttonDisplayHistory (the History group's
         /// Show button) as the active view.
         /// </summary>
         private void DoHistory(bool SitesOnly)
@@ -502,8 +497,8 @@ namespace BrowserHistory
             Cursor = Cursors.Default;
 
             //set button color indicators
-            buttonDisplayHistory.BackColor = Color.Transparent;
-            buttonDisplayHistoryFiles.BackColor = selCol;
+            buttonDisplayHistoryFiles.BackColor = Color.Transparent;
+            buttonDisplayHistory.BackColor = selCol;
             buttonToggleAllHistory.Show();
             checkBoxSites.Show();
         }
@@ -650,9 +645,9 @@ namespace BrowserHistory
             this.listURL = new System.Windows.Forms.ListView();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.buttonExploreHistoryCache = new System.Windows.Forms.Button();
-            this.buttonDisplayHistoryFiles = new System.Windows.Forms.Button();
-            this.buttonExploreHistoryFiles = new System.Windows.Forms.Button();
             this.buttonDisplayHistory = new System.Windows.Forms.Button();
+            this.buttonExploreHistoryFiles = new System.Windows.Forms.Button();
+            this.buttonDisplayHistoryFiles = new System.Windows.Forms.Button();
             this.buttoCookieFiles = new System.Windows.Forms.Button();
             this.buttonExploreFiles = new System.Windows.Forms.Button();
             this.buttonCookieHistory = new System.Windows.Forms.Button();
@@ -740,17 +735,17 @@ namespace BrowserHistory
             this.buttonExploreHistoryCache.UseVisualStyleBackColor = true;
             this.buttonExploreHistoryCache.Click += new System.EventHandler(this.buttonExploreHistoryHistory_Click);
             // 
-            // buttonDisplayHistoryFiles
+            // buttonDisplayHistory
             // 
-            this.buttonDisplayHistoryFiles.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.buttonDisplayHistoryFiles.Location = new System.Drawing.Point(6, 21);
-            this.buttonDisplayHistoryFiles.Name = "buttonDisplayHistoryFiles";
-            this.buttonDisplayHistoryFiles.Size = new System.Drawing.Size(72, 32);
-            this.buttonDisplayHistoryFiles.TabIndex = 12;
-            this.buttonDisplayHistoryFiles.Text = "Show";
-            this.toolTip1.SetToolTip(this.buttonDisplayHistoryFiles, "Display the Internet History in the list below.");
-            this.buttonDisplayHistoryFiles.UseVisualStyleBackColor = true;
-            this.buttonDisplayHistoryFiles.Click += new System.EventHandler(this.buttonDisplayHistory_Click);
+            this.buttonDisplayHistory.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.buttonDisplayHistory.Location = new System.Drawing.Point(6, 21);
+            this.buttonDisplayHistory.Name = "buttonDisplayHistory";
+            this.buttonDisplayHistory.Size = new System.Drawing.Size(72, 32);
+            this.buttonDisplayHistory.TabIndex = 12;
+            this.buttonDisplayHistory.Text = "Show";
+            this.toolTip1.SetToolTip(this.buttonDisplayHistory, "Display the Internet History in the list below.");
+            this.buttonDisplayHistory.UseVisualStyleBackColor = true;
+            this.buttonDisplayHistory.Click += new System.EventHandler(this.buttonDisplayHistory_Click);
             // 
             // buttonExploreHistoryFiles
             // 
@@ -763,17 +758,17 @@ namespace BrowserHistory
             this.buttonExploreHistoryFiles.UseVisualStyleBackColor = true;
             this.buttonExploreHistoryFiles.Click += new System.EventHandler(this.buttonExploreHistoryFiles_Click);
             // 
-            // buttonDisplayHistory
+            // buttonDisplayHistoryFiles
             // 
-            this.buttonDisplayHistory.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.buttonDisplayHistory.Location = new System.Drawing.Point(6, 21);
-            this.buttonDisplayHistory.Name = "buttonDisplayHistory";
-            this.buttonDisplayHistory.Size = new System.Drawing.Size(72, 32);
-            this.buttonDisplayHistory.TabIndex = 2;
-            this.buttonDisplayHistory.Text = "Show";
-            this.toolTip1.SetToolTip(this.buttonDisplayHistory, "Display the Internet Files downloaded in the list below.");
-            this.buttonDisplayHistory.UseVisualStyleBackColor = true;
-            this.buttonDisplayHistory.Click += new System.EventHandler(this.buttonDisplayHistoryFiles_Click);
+            this.buttonDisplayHistoryFiles.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.buttonDisplayHistoryFiles.Location = new System.Drawing.Point(6, 21);
+            this.buttonDisplayHistoryFiles.Name = "buttonDisplayHistoryFiles";
+            this.buttonDisplayHistoryFiles.Size = new System.Drawing.Size(72, 32);
+            this.buttonDisplayHistoryFiles.TabIndex = 2;
+            this.buttonDisplayHistoryFiles.Text = "Show";
+            this.toolTip1.SetToolTip(this.buttonDisplayHistoryFiles, "Display the Internet Files downloaded in the list below.");
+            this.buttonDisplayHistoryFiles.UseVisualStyleBackColor = true;
+            this.buttonDisplayHistoryFiles.Click += new System.EventHandler(this.buttonDisplayHistoryFiles_Click);
             // 
             // buttoCookieFiles
             // 
@@ -1108,7 +1103,7 @@ namespace BrowserHistory
             // groupBoxHistory
             // 
             this.groupBoxHistory.Controls.Add(this.buttonExploreHistoryCache);
-            this.groupBoxHistory.Controls.Add(this.buttonDisplayHistoryFiles);
+            this.groupBoxHistory.Controls.Add(this.buttonDisplayHistory);
             this.groupBoxHistory.Location = new System.Drawing.Point(591, 6);
             this.groupBoxHistory.Name = "groupBoxHistory";
             this.groupBoxHistory.Size = new System.Drawing.Size(159, 63);
@@ -1119,7 +1114,7 @@ namespace BrowserHistory
             // groupBoxHistoryFiles
             // 
             this.groupBoxHistoryFiles.Controls.Add(this.buttonExploreHistoryFiles);
-            this.groupBoxHistoryFiles.Controls.Add(this.buttonDisplayHistory);
+            this.groupBoxHistoryFiles.Controls.Add(this.buttonDisplayHistoryFiles);
             this.groupBoxHistoryFiles.Location = new System.Drawing.Point(426, 6);
             this.groupBoxHistoryFiles.Name = "groupBoxHistoryFiles";
             this.groupBoxHistoryFiles.Size = new System.Drawing.Size(159, 63);

@@ -187,7 +187,7 @@ namespace BrowserHistory.Tests
 		{
 			WriteCache("Visited: user@http://a/\t\t\t\t\t", "http://a/logo.png\t/cache/logo[1].png\t2048\t1\t\t");
 			Open();
-			Click("buttonDisplayHistory");
+			Click("buttonDisplayHistoryFiles");
 			ListView lv = Get<ListView>("listIndex");
 			Assert.AreEqual("Temporary Files: 1", Get<Label>("labelInfoHistory").Text);
 			Assert.AreEqual(new string[] { "logo[1].png", "http://a/logo.png", "", "2048", "/cache/logo[1].png" }, Column(lv.Items[0]));
@@ -263,7 +263,7 @@ namespace BrowserHistory.Tests
 			Get<CheckBox>("checkPreserve").Checked = true;
 			Click("buttonDeleteHistory");
 			WaitForLog("RunDll32: InetCpl.cpl,ClearMyTracksByProcess 8195\n");
-			Click("buttonDisplayHistoryFiles");
+			Click("buttonDisplayHistory");
 			Assert.AreEqual("History Cache: 0", Get<Label>("labelInfoHistory").Text);
 			Assert.AreEqual("http://a/logo.png\t\t\t\t\t\n", File.ReadAllText(strCache));
 
