@@ -58,7 +58,7 @@ namespace BrowserHistory
 		private GroupBox groupBoxCookieFiles;
 		private Button buttonExploreHistoryCache;
 		private Button buttonCacheAll;
-		private Button buttonToggleAllHistory;
+		private Button buttonExportHistory;
 		private Button buttonExploreFiles;
         private TabPage tabPage4;
         private Label label1;
@@ -409,9 +409,9 @@ namespace BrowserHistory
         #region History
 
         /// <summary>
-        /// Despite its name, this button exports the current contents of listIndex to a text file.
+        /// Exports the current contents of listIndex to a text file.
         /// </summary>
-        private void buttonToggleAllHistory_Click(object sender, System.EventArgs e)
+        private void buttonExportHistory_Click(object sender, System.EventArgs e)
         {
             string strFProfile = "";
 
@@ -475,7 +475,7 @@ namespace BrowserHistory
             buttonDisplayHistory.BackColor = Color.Transparent;
             // Export and "Sites Only" apply only to the history view, so they are hidden while
             // temporary files are listed.
-            buttonToggleAllHistory.Hide();
+            buttonExportHistory.Hide();
             checkBoxSites.Hide();
         }
 
@@ -499,7 +499,7 @@ namespace BrowserHistory
             //set button color indicators
             buttonDisplayHistoryFiles.BackColor = Color.Transparent;
             buttonDisplayHistory.BackColor = selCol;
-            buttonToggleAllHistory.Show();
+            buttonExportHistory.Show();
             checkBoxSites.Show();
         }
 
@@ -651,7 +651,7 @@ namespace BrowserHistory
             this.buttoCookieFiles = new System.Windows.Forms.Button();
             this.buttonExploreFiles = new System.Windows.Forms.Button();
             this.buttonCookieHistory = new System.Windows.Forms.Button();
-            this.buttonToggleAllHistory = new System.Windows.Forms.Button();
+            this.buttonExportHistory = new System.Windows.Forms.Button();
             this.labelInfo = new System.Windows.Forms.Label();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPage4 = new System.Windows.Forms.TabPage();
@@ -805,16 +805,16 @@ namespace BrowserHistory
             this.buttonCookieHistory.UseVisualStyleBackColor = true;
             this.buttonCookieHistory.Click += new System.EventHandler(this.buttonCookieHistory_Click);
             // 
-            // buttonToggleAllHistory
+            // buttonExportHistory
             // 
-            this.buttonToggleAllHistory.Location = new System.Drawing.Point(11, 470);
-            this.buttonToggleAllHistory.Name = "buttonToggleAllHistory";
-            this.buttonToggleAllHistory.Size = new System.Drawing.Size(127, 27);
-            this.buttonToggleAllHistory.TabIndex = 16;
-            this.buttonToggleAllHistory.Text = "Export History";
-            this.toolTip1.SetToolTip(this.buttonToggleAllHistory, "Save the Current List to a Text File");
-            this.buttonToggleAllHistory.UseVisualStyleBackColor = true;
-            this.buttonToggleAllHistory.Click += new System.EventHandler(this.buttonToggleAllHistory_Click);
+            this.buttonExportHistory.Location = new System.Drawing.Point(11, 470);
+            this.buttonExportHistory.Name = "buttonExportHistory";
+            this.buttonExportHistory.Size = new System.Drawing.Size(127, 27);
+            this.buttonExportHistory.TabIndex = 16;
+            this.buttonExportHistory.Text = "Export History";
+            this.toolTip1.SetToolTip(this.buttonExportHistory, "Save the Current List to a Text File");
+            this.buttonExportHistory.UseVisualStyleBackColor = true;
+            this.buttonExportHistory.Click += new System.EventHandler(this.buttonExportHistory_Click);
             // 
             // labelInfo
             // 
@@ -1067,7 +1067,7 @@ namespace BrowserHistory
             this.tabPage2.BackColor = System.Drawing.Color.MintCream;
             this.tabPage2.Controls.Add(this.checkBoxSites);
             this.tabPage2.Controls.Add(this.label3);
-            this.tabPage2.Controls.Add(this.buttonToggleAllHistory);
+            this.tabPage2.Controls.Add(this.buttonExportHistory);
             this.tabPage2.Controls.Add(this.groupBoxHistory);
             this.tabPage2.Controls.Add(this.groupBoxHistoryFiles);
             this.tabPage2.Controls.Add(this.labelInfoHistory);

@@ -340,7 +340,7 @@ namespace BrowserHistory.Tests
 				dialog.AcceptButton.PerformClick();
 			};
 			timer.Start();
-			Click("buttonToggleAllHistory");
+			Click("buttonExportHistory");
 		}
 
 		private static string[] Column(ListView lv, int iColumn)
