@@ -413,12 +413,10 @@ namespace BrowserHistory
         /// </summary>
         private void buttonExportHistory_Click(object sender, System.EventArgs e)
         {
-            string strFProfile = "";
-
             // With no stored path, the default file sits in the parent of the startup folder. For
             // example, StartupPath C:\App\bin gives C:\App\history.txt, and the dialog opens in
             // C:\App.
-            strFProfile = Convert.ToString(Functions.GetRegValueCU(IEHistoryContainer.strBaseKey, "LastUrlDir", Path.GetDirectoryName(Application.StartupPath) + "\\history.txt"));
+            string strFProfile = Convert.ToString(Functions.GetRegValueCU(IEHistoryContainer.strBaseKey, "LastUrlDir", Path.GetDirectoryName(Application.StartupPath) + "\\history.txt"));
 
             string strDirectory = Path.GetDirectoryName(strFProfile);
 
@@ -427,12 +425,10 @@ namespace BrowserHistory
             dialogfile.DefaultExt = "txt";
             dialogfile.Filter = "Text Files (*.txt)|*.txt";
             dialogfile.InitialDirectory = strDirectory;
-            DialogResult result;
-            result = dialogfile.ShowDialog();
 
             // Cancelling keeps the previously stored path. Only a confirmed file name is
             // remembered under "LastUrlDir".
-            if (result == DialogResult.OK)
+            if (dialogfile.ShowDialog() == DialogResult.OK)
             {
                 strFProfile = dialogfile.FileName;
                 Functions.SetRegValueCU(IEHistoryContainer.strBaseKey, "LastUrlDir", strFProfile);
