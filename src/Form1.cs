@@ -416,9 +416,9 @@ namespace BrowserHistory
             // With no stored path, the default file sits in the parent of the startup folder. For
             // example, StartupPath C:\App\bin gives C:\App\history.txt, and the dialog opens in
             // C:\App.
-            string strFProfile = Convert.ToString(Functions.GetRegValueCU(IEHistoryContainer.strBaseKey, "LastUrlDir", Path.GetDirectoryName(Application.StartupPath) + "\\history.txt"));
+            string strFile = Convert.ToString(Functions.GetRegValueCU(IEHistoryContainer.strBaseKey, "LastUrlDir", Path.GetDirectoryName(Application.StartupPath) + "\\history.txt"));
 
-            string strDirectory = Path.GetDirectoryName(strFProfile);
+            string strDirectory = Path.GetDirectoryName(strFile);
 
             FileDialog dialogfile = new SaveFileDialog();
             dialogfile.AddExtension = true;
@@ -430,9 +430,9 @@ namespace BrowserHistory
             // remembered under "LastUrlDir".
             if (dialogfile.ShowDialog() == DialogResult.OK)
             {
-                strFProfile = dialogfile.FileName;
-                Functions.SetRegValueCU(IEHistoryContainer.strBaseKey, "LastUrlDir", strFProfile);
-                IEHistoryContainer.IEHistory.SaveHistoryToFile(listIndex, strFProfile, false);
+                strFile = dialogfile.FileName;
+                Functions.SetRegValueCU(IEHistoryContainer.strBaseKey, "LastUrlDir", strFile);
+                IEHistoryContainer.IEHistory.SaveHistoryToFile(listIndex, strFile, false);
             }
         }
 
@@ -509,12 +509,12 @@ namespace BrowserHistory
             // Clear removes the columns as well as the items.
             listURL.Clear();
 
-            int iTemp = IEHelper.URLhelper.FillListView(ref listURL);
+            int iCount = IEHelper.URLhelper.FillListView(ref listURL);
 
             // 0 and 2 or more take the plural wording, while exactly 1 takes the singular.
-            if (iTemp > 1 || iTemp == 0)
+            if (iCount > 1 || iCount == 0)
             {
-                labelInfo.Text = "There are the " + iTemp + " typed URL's in Internet Explorer's History";
+                labelInfo.Text = "There are the " + iCount + " typed URL's in Internet Explorer's History";
             }
             else
             {
