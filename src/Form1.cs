@@ -48,7 +48,7 @@ namespace BrowserHistory
 		private System.Windows.Forms.Label labelInfoHistory;
 		private System.Windows.Forms.TabPage tabPage3;
 		private System.Windows.Forms.Button buttonCookieHistory;
-		private System.Windows.Forms.Button buttoCookieFiles;
+		private System.Windows.Forms.Button buttonCookieFiles;
 		private System.Windows.Forms.ListView listCookies;
 		private System.Windows.Forms.Label labelCookies;
 		private System.Windows.Forms.GroupBox groupBoxHistory;
@@ -385,7 +385,7 @@ namespace BrowserHistory
 
         private void buttonDeleteRecent_Click(object sender, System.EventArgs e)
         {
-            IEHelper.Recenthelper.DeleteRecentrRecents(ref listRecent);
+            IEHelper.Recenthelper.DeleteRecents(ref listRecent);
             // The list is refilled so removed entries disappear from the view.
             FillRecents();
         }
@@ -586,11 +586,11 @@ namespace BrowserHistory
 			Cursor = Cursors.Default;
 
 			//set button color indicators
-			buttoCookieFiles.BackColor = Color.Transparent;
+			buttonCookieFiles.BackColor = Color.Transparent;
             buttonCookieHistory.BackColor = selCol;
 		}
 
-		private void buttoCookieFiles_Click(object sender, EventArgs e)
+		private void buttonCookieFiles_Click(object sender, EventArgs e)
 		{
             DoCookieFiles();
         }
@@ -608,7 +608,7 @@ namespace BrowserHistory
 			Cursor = Cursors.Default;
 
 			//set button color indicators
-            buttoCookieFiles.BackColor = selCol;
+            buttonCookieFiles.BackColor = selCol;
             buttonCookieHistory.BackColor = Color.Transparent;
         }
         #endregion
@@ -644,7 +644,7 @@ namespace BrowserHistory
             this.buttonDisplayHistory = new System.Windows.Forms.Button();
             this.buttonExploreHistoryFiles = new System.Windows.Forms.Button();
             this.buttonDisplayHistoryFiles = new System.Windows.Forms.Button();
-            this.buttoCookieFiles = new System.Windows.Forms.Button();
+            this.buttonCookieFiles = new System.Windows.Forms.Button();
             this.buttonExploreFiles = new System.Windows.Forms.Button();
             this.buttonCookieHistory = new System.Windows.Forms.Button();
             this.buttonExportHistory = new System.Windows.Forms.Button();
@@ -766,17 +766,17 @@ namespace BrowserHistory
             this.buttonDisplayHistoryFiles.UseVisualStyleBackColor = true;
             this.buttonDisplayHistoryFiles.Click += new System.EventHandler(this.buttonDisplayHistoryFiles_Click);
             // 
-            // buttoCookieFiles
+            // buttonCookieFiles
             // 
-            this.buttoCookieFiles.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.buttoCookieFiles.Location = new System.Drawing.Point(6, 21);
-            this.buttoCookieFiles.Name = "buttoCookieFiles";
-            this.buttoCookieFiles.Size = new System.Drawing.Size(72, 32);
-            this.buttoCookieFiles.TabIndex = 13;
-            this.buttoCookieFiles.Text = "Show";
-            this.toolTip1.SetToolTip(this.buttoCookieFiles, "Display the downloaded cookies in the list below.");
-            this.buttoCookieFiles.UseVisualStyleBackColor = true;
-            this.buttoCookieFiles.Click += new System.EventHandler(this.buttoCookieFiles_Click);
+            this.buttonCookieFiles.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.buttonCookieFiles.Location = new System.Drawing.Point(6, 21);
+            this.buttonCookieFiles.Name = "buttonCookieFiles";
+            this.buttonCookieFiles.Size = new System.Drawing.Size(72, 32);
+            this.buttonCookieFiles.TabIndex = 13;
+            this.buttonCookieFiles.Text = "Show";
+            this.toolTip1.SetToolTip(this.buttonCookieFiles, "Display the downloaded cookies in the list below.");
+            this.buttonCookieFiles.UseVisualStyleBackColor = true;
+            this.buttonCookieFiles.Click += new System.EventHandler(this.buttonCookieFiles_Click);
             // 
             // buttonExploreFiles
             // 
@@ -1175,7 +1175,7 @@ namespace BrowserHistory
             // 
             // groupBoxCookieFiles
             // 
-            this.groupBoxCookieFiles.Controls.Add(this.buttoCookieFiles);
+            this.groupBoxCookieFiles.Controls.Add(this.buttonCookieFiles);
             this.groupBoxCookieFiles.Controls.Add(this.buttonExploreFiles);
             this.groupBoxCookieFiles.Location = new System.Drawing.Point(423, 6);
             this.groupBoxCookieFiles.Name = "groupBoxCookieFiles";

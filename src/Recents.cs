@@ -25,7 +25,7 @@ namespace IEHistoryHelper
 			return IEHistoryContainer.FillList(lv, true, new string[] { "Name", "Path" }, null, rows).ToString();
 		}
 
-		public void DeleteRecentrRecents(ref ListView lv)
+		public void DeleteRecents(ref ListView lv)
 		{
 			foreach (ListViewItem item in lv.CheckedItems)
 			{
