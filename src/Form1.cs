@@ -59,7 +59,7 @@ namespace BrowserHistory
 		private Button buttonExploreHistoryCache;
 		private Button buttonCacheAll;
 		private Button buttonExportHistory;
-		private Button buttonExploreFiles;
+		private Button buttonExploreCookieFiles;
         private TabPage tabPage4;
         private Label label1;
         private GroupBox groupBox1;
@@ -200,7 +200,7 @@ namespace BrowserHistory
 			proc.Dispose();
 		}
 
-		private void buttonExploreHistoryHistory_Click(object sender, System.EventArgs e)
+		private void buttonExploreHistoryCache_Click(object sender, System.EventArgs e)
 		{
 			Process proc = new Process();
 			proc.StartInfo.FileName = "Explorer.exe";
@@ -645,7 +645,7 @@ namespace BrowserHistory
             this.buttonExploreHistoryFiles = new System.Windows.Forms.Button();
             this.buttonDisplayHistoryFiles = new System.Windows.Forms.Button();
             this.buttonCookieFiles = new System.Windows.Forms.Button();
-            this.buttonExploreFiles = new System.Windows.Forms.Button();
+            this.buttonExploreCookieFiles = new System.Windows.Forms.Button();
             this.buttonCookieHistory = new System.Windows.Forms.Button();
             this.buttonExportHistory = new System.Windows.Forms.Button();
             this.labelInfo = new System.Windows.Forms.Label();
@@ -729,7 +729,7 @@ namespace BrowserHistory
             this.buttonExploreHistoryCache.Text = "Explore";
             this.toolTip1.SetToolTip(this.buttonExploreHistoryCache, "Use Window\'s Explorer to view the Internet History objects.");
             this.buttonExploreHistoryCache.UseVisualStyleBackColor = true;
-            this.buttonExploreHistoryCache.Click += new System.EventHandler(this.buttonExploreHistoryHistory_Click);
+            this.buttonExploreHistoryCache.Click += new System.EventHandler(this.buttonExploreHistoryCache_Click);
             // 
             // buttonDisplayHistory
             // 
@@ -778,16 +778,16 @@ namespace BrowserHistory
             this.buttonCookieFiles.UseVisualStyleBackColor = true;
             this.buttonCookieFiles.Click += new System.EventHandler(this.buttonCookieFiles_Click);
             // 
-            // buttonExploreFiles
+            // buttonExploreCookieFiles
             // 
-            this.buttonExploreFiles.Location = new System.Drawing.Point(81, 21);
-            this.buttonExploreFiles.Name = "buttonExploreFiles";
-            this.buttonExploreFiles.Size = new System.Drawing.Size(72, 32);
-            this.buttonExploreFiles.TabIndex = 17;
-            this.buttonExploreFiles.Text = "Explore";
-            this.toolTip1.SetToolTip(this.buttonExploreFiles, "Use Window\'s Explorer to view the cookie files.");
-            this.buttonExploreFiles.UseVisualStyleBackColor = true;
-            this.buttonExploreFiles.Click += new System.EventHandler(this.buttonExploreCookieFiles_Click);
+            this.buttonExploreCookieFiles.Location = new System.Drawing.Point(81, 21);
+            this.buttonExploreCookieFiles.Name = "buttonExploreCookieFiles";
+            this.buttonExploreCookieFiles.Size = new System.Drawing.Size(72, 32);
+            this.buttonExploreCookieFiles.TabIndex = 17;
+            this.buttonExploreCookieFiles.Text = "Explore";
+            this.toolTip1.SetToolTip(this.buttonExploreCookieFiles, "Use Window\'s Explorer to view the cookie files.");
+            this.buttonExploreCookieFiles.UseVisualStyleBackColor = true;
+            this.buttonExploreCookieFiles.Click += new System.EventHandler(this.buttonExploreCookieFiles_Click);
             // 
             // buttonCookieHistory
             // 
@@ -1176,7 +1176,7 @@ namespace BrowserHistory
             // groupBoxCookieFiles
             // 
             this.groupBoxCookieFiles.Controls.Add(this.buttonCookieFiles);
-            this.groupBoxCookieFiles.Controls.Add(this.buttonExploreFiles);
+            this.groupBoxCookieFiles.Controls.Add(this.buttonExploreCookieFiles);
             this.groupBoxCookieFiles.Location = new System.Drawing.Point(423, 6);
             this.groupBoxCookieFiles.Name = "groupBoxCookieFiles";
             this.groupBoxCookieFiles.Size = new System.Drawing.Size(159, 63);

@@ -136,7 +136,7 @@ namespace BrowserHistory.Tests
 			WaitForLog("Explorer: " + IEHistoryContainer.CacheDir + "\n");
 			Click("buttonExploreHistoryCache");
 			WaitForLog("Explorer: " + IEHistoryContainer.HistDir + "\n");
-			Click("buttonExploreFiles");
+			Click("buttonExploreCookieFiles");
 			WaitForLog("Explorer: " + IEHistoryContainer.CookiesDir + "\n");
 		}
 
